@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using UnityEngine.UI;
 using DG.Tweening;
 
 /// <summary>
@@ -631,9 +630,9 @@ public class Scene7 : MonoBehaviour
 		iTween.MoveTo (GameObject.Find ("Scissor"), iTween.Hash ("x", 0.1297063f, "y", -3.804967f));
 		drag (GameObject.Find ("Scissor"));
 		Scalebuttoneffect (GameObject.Find ("Scissor"));
-		// Sets a field on the first Drag1 found. This relies on exactly one Drag1 being relevant
-		// in the scene.
-		FindObjectOfType<Drag1>().s = 1;
+		// Tells the scissor's new Drag4 that the second cut is next. This relies on the scissor's
+		// Drag4 being the first one found in the scene.
+		FindObjectOfType<Drag4>().s = 1;
 		GameObject.Find ("Vein2").GetComponent<BoxCollider> ().enabled = true;
 		yield return new WaitForSeconds (0.5f);
 		GameObject.Find ("Scissor_Indication1").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
