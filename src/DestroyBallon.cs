@@ -4,8 +4,8 @@ using DG.Tweening;
 
 
 /// <summary>
-/// Attached to each balloon. Every instance checks every left click, and a pop runs only when this
-/// object is tagged "balloon" or the clicked collider is tagged "empty".
+/// Attached to each balloon. Every instance checks every left click, and only the clicked balloon
+/// pops: with a gift when it is tagged "balloon", without one when it is tagged "empty".
 /// </summary>
 public class DestroyBallon : MonoBehaviour
 {
@@ -25,7 +25,7 @@ public class DestroyBallon : MonoBehaviour
         {
             Vector2 pos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             RaycastHit2D hit=Physics2D.Raycast(pos, Vector2.zero);
-            if (hit.collider != null)
+            if (hit.collider != null && hit.collider.gameObject == transform.gameObject)
                 {
                 Debug.Log (hit.collider.name);
                 if (transform.gameObject.transform.tag == "balloon")

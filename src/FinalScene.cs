@@ -8,6 +8,15 @@ public class FinalScene : MonoBehaviour {
 		
 	}
 
+	// While the left button is held, a mask is asked for at the pointer on every frame.
+	void Update () {
+		if (Input.GetMouseButton(0))
+		{
+			Vector3 point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			AddMask(point.x, point.y);
+		}
+	}
+
     /// <summary>
     /// A DepthMask copy is made only when b_isRateCall is set and the point lies strictly inside
     /// the square from -2 to 2. For example, (1.9, -1.9) passes and (2, 0) does not.

@@ -13,6 +13,7 @@ public class MainMenu : MonoBehaviour
     IEnumerator Start()
     {
         bg = false;
+        StartCoroutine(red_bg());
         yield return new WaitForSeconds(.5f);
         iTween.MoveTo(GameObject.Find("Tray"), iTween.Hash("x", 0f, "y", -3.4f));
         yield return new WaitForSeconds(.3f);
