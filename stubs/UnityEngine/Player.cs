@@ -44,6 +44,7 @@ namespace UnityEngine
 
         public static void Load(int index)
         {
+            Action build = Scenes[index];
             foreach (GameObject o in objects.ToList()) Object.Destroy(o);
             objects.Clear();
             coroutines.Clear();
@@ -51,7 +52,7 @@ namespace UnityEngine
             pressed = null;
             pending = null;
             level = index;
-            Scenes[index]();
+            build();
         }
 
         public static void Frame()
