@@ -150,11 +150,9 @@ public static class Scenes
         scene.w_particles = GameObject.Find("Win_Particles");
 
         // Brain.
-        GameObject injection = Solid("Injection", 10f, -3.82f);
+        GameObject injection = Button("Injection", 10f, -3.82f, stage, "injection_btn");
+        injection.GetComponent<tk2dButton>().enabled = false;
         injection.AddComponent<tk2dSpriteAnimator>();
-        injection.AddComponent<tk2dButton>().enabled = false;
-        injection.GetComponent<tk2dButton>().targetObject = stage;
-        injection.GetComponent<tk2dButton>().ActionDown = "injection_btn";
         Arrow("Injection_Indication", -0.14f, 2.5f);
         Off<DownArrowEffect>(Arrow("Injection_Indication1", 0.55f, 2.2f));
         Solid("Liquid1", 10f, -3.66f);

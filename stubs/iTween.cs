@@ -52,9 +52,8 @@ public class iTween : MonoBehaviour
         if (args.Contains("z")) to.z = Convert.ToSingle(args["z"]);
         if (args.Contains("speed")) duration = (to - from).magnitude / Convert.ToSingle(args["speed"]);
         else duration = args.Contains("time") ? Convert.ToSingle(args["time"]) : 1f;
-        object loopType = args["looptype"];
-        if (loopType is LoopType) loop = (LoopType)loopType;
-        else if (loopType != null) Enum.TryParse(loopType.ToString(), true, out loop);
+        // A LoopType or its name ("pingpong", "loop"), in any case.
+        if (args["looptype"] != null) Enum.TryParse(args["looptype"].ToString(), true, out loop);
     }
 
     void Update()

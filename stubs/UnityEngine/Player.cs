@@ -102,7 +102,7 @@ namespace UnityEngine
         // The pointer, in world units; each call plays the frame on which it happens.
         public static void Press(float x, float y)
         {
-            Point(x, y);
+            mouse = World(x, y);
             down = true;
             Frame();
         }
@@ -133,11 +133,6 @@ namespace UnityEngine
             keys.Remove(key);
         }
 
-        static void Point(float x, float y)
-        {
-            mouse = World(x, y);
-        }
-
         // The screen point of a world point, for the main camera (at the origin when there is none).
         static Vector3 World(float x, float y)
         {
@@ -148,7 +143,7 @@ namespace UnityEngine
 
         static IEnumerable<MonoBehaviour> Running()
         {
-            return Live().ToList().SelectMany(o => o.components.OfType<MonoBehaviour>().ToList())
+            return Live().SelectMany(o => o.components.OfType<MonoBehaviour>())
                 .Where(b => !b.destroyed && b.enabled && b.gameObject.activeInHierarchy).ToList();
         }
 
