@@ -55,6 +55,7 @@ public static class Program
             return;
         }
         string text = name + " at " + o.transform.position + (o.activeInHierarchy ? ", active" : ", inactive");
+        if (o.transform.eulerAngles.z != 0f) text += ", angle " + o.transform.eulerAngles.z.ToString("0.00", CultureInfo.InvariantCulture);
         tk2dSprite sprite = o.GetComponent<tk2dSprite>();
         if (sprite != null) text += ", sprite " + sprite.CurrentSprite.name + " alpha " + sprite.color.a.ToString("0.00", CultureInfo.InvariantCulture);
         AudioSource sound = o.GetComponent<AudioSource>();

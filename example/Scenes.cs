@@ -105,7 +105,7 @@ public static class Scenes
         menu.AddComponent<MainMenu>();
         Make("Links", 0f, 0f).AddComponent<Links_Fun>();
         Sprite("Tray", 0f, -8f);
-        Sprite("Title1", 0f, 8f);
+        Sprite("Title1", 0f, 8f).AddComponent<Rotstion>().rotationvalue = 5f;
         Sprite("Red", 0f, 0f, 0f);
         Sounds("Button_Sound");
         Button("Play_Button", 0f, -8f, menu, "play_btn");
