@@ -24,7 +24,7 @@ public class RayCastCount : MonoBehaviour
                 RaycastHit rayHit;
                 if (Physics.Raycast(ray, out rayHit, 100f))
                 {
-                    if (rayHit.collider.tag == "bee")
+                    if (rayHit.collider.tag == "bee" && rayHit.collider.gameObject == gameObject)
                     {
                         // The collider goes first because Destroy takes effect only at frame end.
                         // Without this, the same object could be hit again in between.
