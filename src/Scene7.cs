@@ -336,7 +336,7 @@ public class Scene7 : MonoBehaviour
 	{
 		yield return new WaitForSeconds (0.5f);
 		dragdestroy (GameObject.Find ("Blood_Remover"));
-		iTween.MoveTo (GameObject.Find ("Blood_Remover"), iTween.Hash ("x", 10f));;
+		iTween.MoveTo (GameObject.Find ("Blood_Remover"), iTween.Hash ("x", 10f));
 		yield return new WaitForSeconds (0.5f);
 		iTween.ScaleTo (GameObject.Find ("Skull"), iTween.Hash ("x", 1f, "y", 1f));
 		iTween.MoveTo (GameObject.Find ("Skull"), iTween.Hash ("x", -0.5961621f, "y", 0.9941012f));
@@ -550,7 +550,7 @@ public class Scene7 : MonoBehaviour
 	{
 		iTween.MoveTo (GameObject.Find ("Opener2"), iTween.Hash ("x", -0.93f, "y", -0.44f));
 		GameObject.Find ("Animation_Indication").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
-		DG.Tweening.DOTween.Play ("an");
+		DOTween.Play ("an");
 
 		GameObject.Find ("Animation_button").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("Animation_button").GetComponent<BoxCollider> ().enabled = true;
@@ -564,7 +564,7 @@ public class Scene7 : MonoBehaviour
 	IEnumerator anim_btn ()
 	{
 		if (anim == 0) {
-			DG.Tweening.DOTween.Pause ("an");
+			DOTween.Pause ("an");
 			GameObject.Find ("Animation_Indication").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
 			GameObject.Find ("Cut").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
 			iTween.MoveTo (GameObject.Find ("Opener1"), iTween.Hash ("x", 1.54f, "speed", 10f));
@@ -659,7 +659,7 @@ public class Scene7 : MonoBehaviour
 		yield return new WaitForSeconds (0.3f);
 		iTween.MoveTo (GameObject.Find ("Scissor"), iTween.Hash ("x", 10f));
 
-		DG.Tweening.DOTween.Pause ("heart");
+		DOTween.Pause ("heart");
 		// Resets the scale before it is dragged, which undoes any scale the paused tween left
 		// behind.
 		GameObject.Find ("Old_Heart").transform.localScale = Vector2.one;
@@ -741,13 +741,13 @@ public class Scene7 : MonoBehaviour
 		yield return new WaitForSeconds (2f);
 		Destroy (GameObject.Find ("Tool1").GetComponent<_2dxFX_Lightning> ());
 		yield return new WaitForSeconds (0.5f);
-		DG.Tweening.DOTween.Play ("new_heart");
+		DOTween.Play ("new_heart");
 		iTween.MoveTo (GameObject.Find ("Current_Tool"), iTween.Hash ("x", 10f));
 		GameObject.Find ("Animation_button").GetComponent<tk2dButton> ().ActionDown = "anim_btn1";
 		GameObject.Find ("Animation_button").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("Animation_button").GetComponent<BoxCollider> ().enabled = true;
 		GameObject.Find ("Animation_Indication").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
-		DG.Tweening.DOTween.Play ("an");
+		DOTween.Play ("an");
 		anim = 0;
 	}
 
@@ -759,7 +759,7 @@ public class Scene7 : MonoBehaviour
 	IEnumerator anim_btn1 ()
 	{
 		if (anim == 0) {
-			DG.Tweening.DOTween.Pause ("an");
+			DOTween.Pause ("an");
 			GameObject.Find ("Animation_Indication").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
 			iTween.MoveTo (GameObject.Find ("Opener1"), iTween.Hash ("x", 2.17f, "speed", 10f));
 			iTween.MoveTo (GameObject.Find ("Opener2"), iTween.Hash ("x", -1.86f, "speed", 10f));
@@ -825,7 +825,7 @@ public class Scene7 : MonoBehaviour
 		yield return new WaitForSeconds (0.5f);
 		// Jumps Liquid2 with one arc of power 2 over 0.5 s, instead of the iTween moves used
 		// elsewhere.
-		DG.Tweening.ShortcutExtensions.DOJump (GameObject.Find ("Liquid2").transform, new Vector2 (-0.08f, -3.66f), 2f, 1, 0.5f);
+		GameObject.Find ("Liquid2").transform.DOJump (new Vector2 (-0.08f, -3.66f), 2f, 1, 0.5f);
 		drag (GameObject.Find ("Liquid2"));
 		Scalebuttoneffect (GameObject.Find ("Liquid2"));
 		yield return new WaitForSeconds (0.5f);
@@ -939,7 +939,7 @@ public class Scene7 : MonoBehaviour
 		GameObject.Find ("Animation_button").GetComponent<BoxCollider> ().enabled = true;
 		GameObject.Find ("Animation_Indication").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 
-		DG.Tweening.DOTween.Play ("an");
+		DOTween.Play ("an");
 		anim = 0;
 	}
 
@@ -1009,8 +1009,8 @@ public class Scene7 : MonoBehaviour
 	IEnumerator pore1_gone ()
 	{
 		yield return new WaitForSeconds (0.01f);
-		GameObject.Find ("Pore1").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore1").GetComponent<tk2dSprite> ().color.a - (0.1f));
-		GameObject.Find ("Pore1_Cream").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore1_Cream").GetComponent<tk2dSprite> ().color.a - (0.1f));
+		GameObject.Find ("Pore1").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore1").GetComponent<tk2dSprite> ().color.a - 0.1f);
+		GameObject.Find ("Pore1_Cream").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore1_Cream").GetComponent<tk2dSprite> ().color.a - 0.1f);
 		if (GameObject.Find ("Pore1").GetComponent<tk2dSprite> ().color.a >= 0) {
 			if (GameObject.Find ("Pore1_Cream").GetComponent<tk2dSprite> ().color.a >= 0) {
 				StartCoroutine (pore1_gone ());
@@ -1021,8 +1021,8 @@ public class Scene7 : MonoBehaviour
 	IEnumerator pore2_gone ()
 	{
 		yield return new WaitForSeconds (0.01f);
-		GameObject.Find ("Pore2").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore2").GetComponent<tk2dSprite> ().color.a - (0.1f));
-		GameObject.Find ("Pore2_Cream").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore2_Cream").GetComponent<tk2dSprite> ().color.a - (0.1f));
+		GameObject.Find ("Pore2").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore2").GetComponent<tk2dSprite> ().color.a - 0.1f);
+		GameObject.Find ("Pore2_Cream").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore2_Cream").GetComponent<tk2dSprite> ().color.a - 0.1f);
 		if (GameObject.Find ("Pore2").GetComponent<tk2dSprite> ().color.a >= 0) {
 			if (GameObject.Find ("Pore2_Cream").GetComponent<tk2dSprite> ().color.a >= 0) {
 				StartCoroutine (pore2_gone ());
@@ -1034,8 +1034,8 @@ public class Scene7 : MonoBehaviour
 	IEnumerator pore3_gone ()
 	{
 		yield return new WaitForSeconds (0.01f);
-		GameObject.Find ("Pore3").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore3").GetComponent<tk2dSprite> ().color.a - (0.1f));
-		GameObject.Find ("Pore3_Cream").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore3_Cream").GetComponent<tk2dSprite> ().color.a - (0.1f));
+		GameObject.Find ("Pore3").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore3").GetComponent<tk2dSprite> ().color.a - 0.1f);
+		GameObject.Find ("Pore3_Cream").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore3_Cream").GetComponent<tk2dSprite> ().color.a - 0.1f);
 		if (GameObject.Find ("Pore3").GetComponent<tk2dSprite> ().color.a >= 0) {
 			if (GameObject.Find ("Pore3_Cream").GetComponent<tk2dSprite> ().color.a >= 0) {
 				StartCoroutine (pore3_gone ());
@@ -1052,8 +1052,8 @@ public class Scene7 : MonoBehaviour
 	IEnumerator pore4_gone ()
 	{
 		yield return new WaitForSeconds (0.01f);
-		GameObject.Find ("Pore4").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore4").GetComponent<tk2dSprite> ().color.a - (0.1f));
-		GameObject.Find ("Pore4_Cream").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore4_Cream").GetComponent<tk2dSprite> ().color.a - (0.1f));
+		GameObject.Find ("Pore4").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore4").GetComponent<tk2dSprite> ().color.a - 0.1f);
+		GameObject.Find ("Pore4_Cream").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, GameObject.Find ("Pore4_Cream").GetComponent<tk2dSprite> ().color.a - 0.1f);
 		if (GameObject.Find ("Pore4").GetComponent<tk2dSprite> ().color.a >= 0) {
 			if (GameObject.Find ("Pore4_Cream").GetComponent<tk2dSprite> ().color.a >= 0) {
 				StartCoroutine (pore4_gone ());
@@ -1074,7 +1074,7 @@ public class Scene7 : MonoBehaviour
 		GameObject.Find ("Animation_button").GetComponent<BoxCollider> ().enabled = true;
 		GameObject.Find ("Animation_Indication").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 
-		DG.Tweening.DOTween.Play ("an");
+		DOTween.Play ("an");
 		anim = 0;
 	}
 
