@@ -35,7 +35,7 @@ public class DestroyBallon : MonoBehaviour
                     // centre.
                     GameObject.Find("balloonParticle").transform.position = new Vector2 ( transform.gameObject.transform.position.x, transform.gameObject.transform.position.y + 0.5f );
                     GameObject.Find("balloonParticle").GetComponent<ParticleSystem>().Play();
-                    GameObject BalloonGift = Instantiate(GameObject.Find("gift_new"), new Vector2 ( transform.gameObject.transform.position.x, transform.gameObject.transform.position.y + 0.5f ), Quaternion.identity) as GameObject;
+                    GameObject BalloonGift = Instantiate(GameObject.Find("gift_new"), new Vector2 ( transform.gameObject.transform.position.x, transform.gameObject.transform.position.y + 0.5f ), Quaternion.identity);
                     // The gift copies the sprite of the balloon's third child, so every balloon
                     // needs at least three children.
                     BalloonGift.transform.GetComponent<tk2dSprite>().SetSprite(transform.gameObject.transform.GetChild(2).GetComponent<tk2dSprite>().CurrentSprite.name);
