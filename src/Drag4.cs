@@ -37,8 +37,8 @@ public class Drag4 : MonoBehaviour
     void OnMouseDrag()
     {
         Vector3 tpos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 removeOffset = Camera.main.ScreenToWorldPoint(tpos) + offset;
-        transform.position = removeOffset;
+        Vector3 dragPosition = Camera.main.ScreenToWorldPoint(tpos) + offset;
+        transform.position = dragPosition;
 
         Scene7 scene = FindObjectOfType<Scene7>();
         string tool = gameObject.transform.name;

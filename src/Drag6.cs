@@ -41,8 +41,8 @@ public class Drag6 : MonoBehaviour
     void OnMouseDrag()
     {
         Vector3 tpos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 removeOffset = Camera.main.ScreenToWorldPoint(tpos) + offset;
-        transform.position = removeOffset;
+        Vector3 dragPosition = Camera.main.ScreenToWorldPoint(tpos) + offset;
+        transform.position = dragPosition;
 
         // The bandage target is the open box x between -1.37 and 1.08 and y between 1 and 3.43.
         // Edges do not count.
