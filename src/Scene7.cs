@@ -186,7 +186,7 @@ public class Scene7 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Makes the object draggable. Drag4 presumably calls back into the *_drag methods below when
+	/// Makes the object draggable. Drag4 calls back into the *_drag methods below when
 	/// the tool is dropped on target. Repeated calls stack Drag4 components, so each step that
 	/// re-enables a tool should follow a dragdestroy.
 	/// </summary>
@@ -478,7 +478,7 @@ public class Scene7 : MonoBehaviour
 
 	}
 	/// <summary>
-	/// Presumably started by tk2dButton by name. The 2.5 s wait matches the injection animation
+	/// Started by the Injection's tk2dButton by name. The 2.5 s wait matches the injection animation
 	/// before Update is allowed to move on.
 	/// </summary>
 	IEnumerator injection_btn ()
@@ -543,7 +543,7 @@ public class Scene7 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Starts the "an" DOTween group, which presumably animates the button hint, and enables the
+	/// Starts the "an" DOTween group, which animates the button hint, and enables the
 	/// button that opens the chest over four presses.
 	/// </summary>
 	public void opener2_drag ()
